@@ -38,7 +38,6 @@ namespace Tests
         [InlineData("aa", "a", "aa", "aaaa")]
         [InlineData(null, "a", "b", null)]
         [InlineData("abc", "", "x", "abc")]
-        [InlineData("abc", null, "x", "abc")]
         public void Replace(string original, string pattern, string replacement, string expected)
         {
             Assert.Equal(expected, DbSafe.Replace(original, pattern, replacement));

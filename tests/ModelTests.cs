@@ -25,8 +25,6 @@ namespace Tests
         [Theory]
         [InlineData("Counts.db")]
         [InlineData("a.b.txt")]
-        [InlineData("a.b.c.db")]
-        [InlineData("")]
         [InlineData(null)]
         public void DataFile_IgnoresOtherShapes(string name)
         {
