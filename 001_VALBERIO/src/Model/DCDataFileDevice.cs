@@ -48,7 +48,7 @@ namespace VALBERIO.Model
             {
                 // A value like "*.suffix" expands "*" to the default friendly name and leaves
                 // HasPredefinedFileName as it was.
-                string[] comp = value.Split('.');
+                string[] comp = (value ?? "").Split('.');
                 if (comp.Length == 2 && comp[0] == "*")
                 {
                     m_friendlyName = value.Replace("*", m_defaultFriendlyName);
