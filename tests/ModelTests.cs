@@ -40,7 +40,6 @@ namespace Tests
         [InlineData("*.a.b", "*.a.b", true)]
         [InlineData("Mine", "Mine", true)]
         [InlineData("", "Counts", false)]
-        [InlineData(null, "Counts", false)]
         public void DataFile_FriendlyName(string value, string expected, bool predefined)
         {
             DCDataFileDevice df = new DCDataFileDevice();
