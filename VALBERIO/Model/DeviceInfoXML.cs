@@ -17,8 +17,8 @@ namespace VALBERIO.Model
 
         string _sn;
         string _lang;
-        string _v;
-        string _u;
+        string _dcVersion;
+        string _usb;
 
         string _lastLoadedFilename;
 
@@ -61,13 +61,13 @@ namespace VALBERIO.Model
         [XmlElement("Ver")]
         public string DCVersion
         {
-            get { return _v; }
+            get { return _dcVersion; }
             set
             {
                 string s = XVH.Trim(value);
-                if (_v != s)
+                if (_dcVersion != s)
                 {
-                    _v = s;
+                    _dcVersion = s;
                     _modified = true;
                 }
             }
@@ -76,13 +76,13 @@ namespace VALBERIO.Model
         [XmlElement("usb")]
         public string Usb
         {
-            get { return _u; }
+            get { return _usb; }
             set
             {
                 string s = XVH.Trim(value);
-                if (_u != s)
+                if (_usb != s)
                 {
-                    _u = s;
+                    _usb = s;
                     _modified = true;
                 }
             }
