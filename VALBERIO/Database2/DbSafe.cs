@@ -22,7 +22,7 @@ namespace VALBERIO.Database2
         /// Also illegal in file names only, because '.' separates the parts of a data file name and
         /// '#' and space are kept out.
         /// </summary>
-        private static readonly char[] FILE_ONLY_ILL_CHARS = new char[] { '#', '.', ' ' };
+        private static readonly char[] FILE_ONLY_ILLEGAL_CHARS = new char[] { '#', '.', ' ' };
 
         #endregion
 
@@ -56,7 +56,7 @@ namespace VALBERIO.Database2
                     return c;
             }
 
-            foreach (char c in FILE_ONLY_ILL_CHARS)
+            foreach (char c in FILE_ONLY_ILLEGAL_CHARS)
             {
                 if (str.Contains(c))
                     return c;
@@ -86,7 +86,7 @@ namespace VALBERIO.Database2
             foreach (char c in ILLEGAL_CHARS)
                 str = Replace(str, c.ToString(), "_");
 
-            foreach (char c in FILE_ONLY_ILL_CHARS)
+            foreach (char c in FILE_ONLY_ILLEGAL_CHARS)
                 str = Replace(str, c.ToString(), "_");
 
             return str;
