@@ -4,7 +4,7 @@ using System.Linq;
 namespace VALBERIO.Database2
 {
     /// <summary>
-    /// DbSafe part of VALBERIO.Database2
+    /// Makes names and values safe for database and data file names and for SQL text.
     /// </summary>
     public static class DbSafe
     {
